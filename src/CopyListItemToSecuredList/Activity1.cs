@@ -42,6 +42,7 @@ namespace CopyListItemToSecuredList {
                     catch (Exception ex)
                     {
                         String message = ex.Message;
+                        throw;
                     }
 
                     Microsoft.SharePoint.SPListItem sourceListItem = __Context.GetListItem(sourceList, ListItem);

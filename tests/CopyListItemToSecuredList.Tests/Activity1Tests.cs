@@ -52,7 +52,7 @@ namespace CopyListItemToSecuredList.Tests
         [Fact]
         public void UnknownListIdThrowsAndLeavesSecuredListEmpty()
         {
-            Assert.ThrowsAny<Exception>(() => Run(Guid.NewGuid().ToString(), 1));
+            Assert.Throws<KeyNotFoundException>(() => Run(Guid.NewGuid().ToString(), 1));
             Assert.Equal(0, secured.Items.Count);
         }
     }
