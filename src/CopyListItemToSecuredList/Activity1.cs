@@ -39,9 +39,8 @@ namespace CopyListItemToSecuredList {
                     {
                         sourceList = __Context.Web.Lists[new Guid(ListID)];
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
-                        String message = ex.Message;
                         throw;
                     }
 
