@@ -35,14 +35,7 @@ namespace CopyListItemToSecuredList {
                 using (SPWeb web = site.OpenWeb())
                 {
 
-                    try
-                    {
-                        sourceList = __Context.Web.Lists[new Guid(ListID)];
-                    }
-                    catch (Exception)
-                    {
-                        throw;
-                    }
+                    sourceList = __Context.Web.Lists[new Guid(ListID)];
 
                     Microsoft.SharePoint.SPListItem sourceListItem = __Context.GetListItem(sourceList, ListItem);
 
